@@ -29,6 +29,28 @@ namespace PelroFen.Android.MessageCenter.Tests {
 		}
 	}
 
+	// What a marketer sent: "b" is the newest, "c" has expired, "a" has extras, "d" was sent with "a".
+	static class Sent {
+		public const string Messages = """
+			[
+			  { "messageId": "a", "title": "Alpha", "messageUrl": "https://mail.example/a", "messageBodyUrl": "https://mail.example/a/body",
+			    "messageReadUrl": "https://mail.example/a/read", "listIconUrl": "https://mail.example/a.png", "sentDate": "2026-12-01T10:00:00Z",
+			    "extras": { "coupon": "C1", "tier": "gold" } },
+			  { "messageId": "b", "title": "Beta", "sentDate": "2026-12-03T10:00:00Z", "expirationDate": "2099-01-01T00:00:00Z" },
+			  { "messageId": "c", "title": "Gamma", "sentDate": "2026-12-02T10:00:00Z", "expirationDate": "2026-01-01T00:00:00Z" },
+			  { "messageId": "d", "title": "Delta", "sentDate": "2026-12-01T10:00:00Z" }
+			]
+			""";
+
+		public static List<string> Ids (MessageListFragment list)
+		{
+			var ids = new List<string> ();
+			for (int i = 0; list.GetMessage (i) is Message message; i++)
+				ids.Add (message.MessageId);
+			return ids;
+		}
+	}
+
 	// An app's predicate: messages whose title starts with a text.
 	class TitlePredicate : Java.Lang.Object, IPredicate {
 		readonly string prefix;
