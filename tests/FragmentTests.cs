@@ -5,15 +5,7 @@ using Xunit;
 
 namespace PelroFen.Android.MessageCenter.Tests {
 	[Collection (JavaSide.Name)]
-	public class FragmentTests {
-		readonly Activity activity = new Activity ();
-
-		public FragmentTests ()
-		{
-			MessageServer.Post (Sent.Messages);
-			activity.Component ();
-		}
-
+	public class FragmentTests : WithSentMessages {
 		static MessageListFragment ListOf (MessageCenterFragment center) => (MessageListFragment) center.ChildFragmentManager.Fragments [0];
 
 		static MessageFragment Pane (MessageCenterFragment center) => Assert.IsAssignableFrom<MessageFragment> (center.ChildFragmentManager.Fragments [1]);

@@ -3,6 +3,7 @@ using Android.Content;
 using AndroidX.Fragment.App;
 using ElnoNix;
 using ElnoNix.MessageCenter;
+using Stubs;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -15,7 +16,7 @@ namespace PelroFen.Android.MessageCenter.Tests {
 	}
 
 	// An app's activity: it keeps the intents that the library launches.
-	class Activity : FragmentActivity {
+	public class Activity : FragmentActivity {
 		public readonly List<Intent> Started = new ();
 
 		public override void StartActivity (Intent? intent) => Started.Add (intent!);
@@ -48,6 +49,18 @@ namespace PelroFen.Android.MessageCenter.Tests {
 			for (int i = 0; list.GetMessage (i) is Message message; i++)
 				ids.Add (message.MessageId);
 			return ids;
+		}
+	}
+
+	// Each test starts with the sent messages on the server and a new component, so a new inbox.
+	public abstract class WithSentMessages {
+		protected readonly Activity activity = new Activity ();
+		protected readonly MessageCenterClass center;
+
+		protected WithSentMessages ()
+		{
+			MessageServer.Post (Sent.Messages);
+			center = activity.Component ();
 		}
 	}
 

@@ -9,16 +9,7 @@ using Xunit;
 
 namespace PelroFen.Android.MessageCenter.Tests {
 	[Collection (JavaSide.Name)]
-	public class MessageListTests {
-		readonly Activity activity = new Activity ();
-		readonly MessageCenterClass center;
-
-		public MessageListTests ()
-		{
-			MessageServer.Post (Sent.Messages);
-			center = activity.Component ();
-		}
-
+	public class MessageListTests : WithSentMessages {
 		static long Ms (string date) => DateTimeOffset.Parse (date).ToUnixTimeMilliseconds ();
 
 		[Fact]

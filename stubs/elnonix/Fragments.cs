@@ -21,8 +21,6 @@ namespace com.elnonix.messagecenter {
 
 		internal void set (List<Message> messages) => this.messages = messages;
 
-		public int getCount () => messages.Count;
-
 		public Message? getItem (int position) => position >= 0 && position < messages.Count ? messages [position] : null;
 	}
 
