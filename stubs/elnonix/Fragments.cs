@@ -44,15 +44,15 @@ namespace com.elnonix.messagecenter {
 
 	class MessageListFragment : Fragment {
 		readonly List<object> waiting = new ();
+		Inbox? inbox;
 		MessageViewAdapter? adapter;
 		AbsListView? list;
 		object? predicate;
 		internal Action<int>? onItemClick;
 
-		static Inbox inbox => MessageCenter.shared ()!.getInbox ();
-
 		protected override void onCreate ()
 		{
+			inbox = MessageCenter.shared ()!.getInbox ();
 			adapter = (MessageViewAdapter?) JavaSide.Call (this, "createMessageViewAdapter", "(Landroid/content/Context;)Lcom/elnonix/messagecenter/MessageViewAdapter;", getContext ());
 			inbox.fetchMessages ();
 			inbox.changed += update;
@@ -68,7 +68,7 @@ namespace com.elnonix.messagecenter {
 		}
 
 		// Its own predicate, else the message center's.
-		void update () => adapter?.set (inbox.getMessages (predicate ?? MessageCenter.shared ()?.getPredicate ()));
+		void update () => adapter?.set (inbox!.getMessages (predicate ?? MessageCenter.shared ()?.getPredicate ()));
 
 		internal void setPredicate (object? predicate)
 		{
