@@ -44,6 +44,18 @@ namespace PelroFen.Android.MessageCenter.Tests {
 			Assert.Equal (Ms ("2026-01-01T00:00:00Z"), c.ExpirationDate.Time);
 			Assert.Empty (c.ExtrasMap);
 			Assert.Null (c.ListIconUrl);
+
+			// A date without a zone is the server's UTC, whatever the device's zone.
+			var zone = Environment.GetEnvironmentVariable ("TZ");
+			Environment.SetEnvironmentVariable ("TZ", "Asia/Tokyo");
+			TimeZoneInfo.ClearCachedData ();
+			try {
+				MessageServer.Post ("[ { \"messageId\": \"e\", \"sentDate\": \"2026-12-01 10:00:00\" } ]");
+				Assert.Equal (Ms ("2026-12-01T10:00:00Z"), activity.Show (new MessageListFragment ()).GetMessage (0).SentDateMS);
+			} finally {
+				Environment.SetEnvironmentVariable ("TZ", zone);
+				TimeZoneInfo.ClearCachedData ();
+			}
 		}
 
 		[Fact]

@@ -65,7 +65,7 @@ namespace com.elnonix.messagecenter {
 			expiry = Millis ("expirationDate");
 		}
 
-		long? Millis (string key) => Text (key) is string date ? DateTimeOffset.Parse (date, CultureInfo.InvariantCulture).ToUnixTimeMilliseconds () : null;
+		long? Millis (string key) => Text (key) is string date ? DateTimeOffset.Parse (date, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal).ToUnixTimeMilliseconds () : null;
 
 		string? Text (string key) => json.TryGetProperty (key, out var value) && value.ValueKind != JsonValueKind.Null ? value.GetString () : null;
 

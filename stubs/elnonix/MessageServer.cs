@@ -5,7 +5,7 @@ namespace Stubs {
 		static string messages = "[]";
 
 		// A JSON array of messages, each keyed after the Message getters: messageId, title, messageUrl, messageBodyUrl,
-		// messageReadUrl, listIconUrl, sentDate and expirationDate (ISO 8601), extras (an object of strings).
+		// messageReadUrl, listIconUrl, sentDate and expirationDate (ISO 8601, UTC unless it gives a zone), extras (an object of strings).
 		public static void Post (string json) => messages = json;
 
 		internal static string Fetch () => messages;
