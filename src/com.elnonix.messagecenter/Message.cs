@@ -15,7 +15,7 @@ namespace ElnoNix.MessageCenter {
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/messagecenter/Message", typeof (Message));
 
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}
@@ -42,12 +42,10 @@ namespace ElnoNix.MessageCenter {
 				return;
 
 			try {
-					const string __id = "()V";
-					var __args = stackalloc JniArgumentValue [0];
-
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
+				const string __id = "()V";
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}
 		}
@@ -57,8 +55,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getExpirationDate", "()Ljava/util/Date;", "GetGetExpirationDateHandler")]
 			get {
 				const string __id = "getExpirationDate.()Ljava/util/Date;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return global::Java.Lang.Object.GetObject<global::Java.Util.Date> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -68,8 +65,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getExpirationDateMS", "()Ljava/lang/Long;", "GetGetExpirationDateMSHandler")]
 			get {
 				const string __id = "getExpirationDateMS.()Ljava/lang/Long;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return global::Java.Lang.Object.GetObject<global::Java.Lang.Long> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -79,8 +75,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getExtras", "()Landroid/os/Bundle;", "GetGetExtrasHandler")]
 			get {
 				const string __id = "getExtras.()Landroid/os/Bundle;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return global::Java.Lang.Object.GetObject<global::Android.OS.Bundle> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -90,8 +85,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getExtrasMap", "()Ljava/util/Map;", "GetGetExtrasMapHandler")]
 			get {
 				const string __id = "getExtrasMap.()Ljava/util/Map;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return Android.Runtime.JavaDictionary<string, string>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -101,9 +95,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("isDeleted", "()Z", "GetIsDeletedHandler")]
 			get {
 				const string __id = "isDeleted.()Z";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 		}
 	
@@ -112,9 +104,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("isExpired", "()Z", "GetIsExpiredHandler")]
 			get {
 				const string __id = "isExpired.()Z";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 		}
 	
@@ -123,9 +113,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("isRead", "()Z", "GetIsReadHandler")]
 			get {
 				const string __id = "isRead.()Z";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			}
 		}
 	
@@ -134,8 +122,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getListIconUrl", "()Ljava/lang/String;", "GetGetListIconUrlHandler")]
 			get {
 				const string __id = "getListIconUrl.()Ljava/lang/String;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -145,8 +132,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getMessageBodyUrl", "()Ljava/lang/String;", "GetGetMessageBodyUrlHandler")]
 			get {
 				const string __id = "getMessageBodyUrl.()Ljava/lang/String;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -156,8 +142,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getMessageId", "()Ljava/lang/String;", "GetGetMessageIdHandler")]
 			get {
 				const string __id = "getMessageId.()Ljava/lang/String;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -167,8 +152,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getMessageReadUrl", "()Ljava/lang/String;", "GetGetMessageReadUrlHandler")]
 			get {
 				const string __id = "getMessageReadUrl.()Ljava/lang/String;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -178,8 +162,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getMessageUrl", "()Ljava/lang/String;", "GetGetMessageUrlHandler")]
 			get {
 				const string __id = "getMessageUrl.()Ljava/lang/String;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -189,8 +172,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getRawMessageJson", "()Lcom/elnonix/json/JsonValue;", "GetGetRawMessageJsonHandler")]
 			get {
 				const string __id = "getRawMessageJson.()Lcom/elnonix/json/JsonValue;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return global::Java.Lang.Object.GetObject<global::ElnoNix.Json.JsonValue> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -200,8 +182,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getSentDate", "()Ljava/util/Date;", "GetGetSentDateHandler")]
 			get {
 				const string __id = "getSentDate.()Ljava/util/Date;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return global::Java.Lang.Object.GetObject<global::Java.Util.Date> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -211,9 +192,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getSentDateMS", "()J", "GetGetSentDateMSHandler")]
 			get {
 				const string __id = "getSentDateMS.()J";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 			}
 		}
 	
@@ -222,8 +201,7 @@ namespace ElnoNix.MessageCenter {
 			[Register ("getTitle", "()Ljava/lang/String;", "GetGetTitleHandler")]
 			get {
 				const string __id = "getTitle.()Ljava/lang/String;";
-					var __args = stackalloc JniArgumentValue [0];
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -235,7 +213,7 @@ namespace ElnoNix.MessageCenter {
 			const string __id = "compareTo.(Lcom/elnonix/messagecenter/Message;)I";
 			
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (another == null ? IntPtr.Zero : ((global::Java.Lang.Object) another).Handle);
+			__args [0] = new JniArgumentValue (another == null ? IntPtr.Zero : another.Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
 			GC.KeepAlive (another);
 			return __rm;
@@ -246,9 +224,7 @@ namespace ElnoNix.MessageCenter {
 		public virtual unsafe void Delete ()
 		{
 			const string __id = "delete.()V";
-			
-			var __args = stackalloc JniArgumentValue [0];
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
 		}
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.messagecenter']/class[@name='Message']/method[@name='markRead' and count(parameter)=0]"
@@ -256,9 +232,7 @@ namespace ElnoNix.MessageCenter {
 		public virtual unsafe void MarkRead ()
 		{
 			const string __id = "markRead.()V";
-			
-			var __args = stackalloc JniArgumentValue [0];
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
 		}
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.messagecenter']/class[@name='Message']/method[@name='markUnread' and count(parameter)=0]"
@@ -266,9 +240,7 @@ namespace ElnoNix.MessageCenter {
 		public virtual unsafe void MarkUnread ()
 		{
 			const string __id = "markUnread.()V";
-			
-			var __args = stackalloc JniArgumentValue [0];
-			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
 		}
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.elnonix.messagecenter']/class[@name='Message']/method[@name='compareTo' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
@@ -278,7 +250,7 @@ namespace ElnoNix.MessageCenter {
 			const string __id = "compareTo.(Ljava/lang/Object;)I";
 			
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
 			GC.KeepAlive (p0);
 			return __rm;

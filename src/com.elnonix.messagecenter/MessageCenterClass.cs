@@ -8,18 +8,18 @@ namespace ElnoNix.MessageCenter {
 	public class MessageCenterClass : global::ElnoNix.AirshipComponent {
 
 		[global::Android.Runtime.Register ("MESSAGE_DATA_SCHEME")]
-		public const string MessageDataScheme = (string) "message";
+		public const string MessageDataScheme = "message";
 		[global::Android.Runtime.Register ("VIEW_MESSAGE_CENTER_INTENT_ACTION")]
-		public const string ViewMessageCenterIntentAction = (string) "com.elnonix.VIEW_RICH_PUSH_INBOX";
+		public const string ViewMessageCenterIntentAction = "com.elnonix.VIEW_RICH_PUSH_INBOX";
 		[global::Android.Runtime.Register ("VIEW_MESSAGE_INTENT_ACTION")]
-		public const string ViewMessageIntentAction = (string) "com.elnonix.VIEW_RICH_PUSH_MESSAGE";
+		public const string ViewMessageIntentAction = "com.elnonix.VIEW_RICH_PUSH_MESSAGE";
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/messagecenter/MessageCenter", typeof (MessageCenterClass));
 
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
 
-		internal static IntPtr class_ref {
+		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}
@@ -45,14 +45,13 @@ namespace ElnoNix.MessageCenter {
 			const string __id = "(Landroid/content/Context;Lcom/elnonix/PreferenceDataStore;Lcom/elnonix/channel/AirshipChannel;Lcom/elnonix/push/PushManager;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				__args [1] = new JniArgumentValue ((dataStore == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dataStore).Handle);
-				__args [2] = new JniArgumentValue ((channel == null) ? IntPtr.Zero : ((global::Java.Lang.Object) channel).Handle);
-				__args [3] = new JniArgumentValue ((pushManager == null) ? IntPtr.Zero : ((global::Java.Lang.Object) pushManager).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
+				__args [1] = new JniArgumentValue ((dataStore == null) ? IntPtr.Zero : dataStore.Handle);
+				__args [2] = new JniArgumentValue ((channel == null) ? IntPtr.Zero : channel.Handle);
+				__args [3] = new JniArgumentValue ((pushManager == null) ? IntPtr.Zero : pushManager.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-        _members.InstanceMethods.FinishCreateInstance (__id, this, __args);
-
+				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (context);
 				global::System.GC.KeepAlive (dataStore);
@@ -184,7 +183,7 @@ namespace ElnoNix.MessageCenter {
 			const string __id = "parseMessageId.(Landroid/content/Intent;)Ljava/lang/String;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle);
+				__args [0] = new JniArgumentValue ((intent == null) ? IntPtr.Zero : intent.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -421,8 +420,7 @@ namespace ElnoNix.MessageCenter {
 			{
 				global::ElnoNix.MessageCenter.MessageCenterClass.IOnShowMessageCenterListener __this = global::Java.Lang.Object.GetObject<global::ElnoNix.MessageCenter.MessageCenterClass.IOnShowMessageCenterListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-				bool __ret = __this.OnShowMessageCenter (p0);
-				return __ret;
+				return __this.OnShowMessageCenter (p0);
 			}
 #pragma warning restore 0169
 

@@ -45,11 +45,9 @@ namespace ElnoNix.MessageCenter
                 return;
             try
             {
-                JniArgumentValue* __args = stackalloc JniArgumentValue[0];
-
-                JniObjectReference __r = JniPeerMembers.InstanceMethods.StartCreateInstance("()V", this.GetType(), __args);
+                JniObjectReference __r = JniPeerMembers.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                 SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
-                JniPeerMembers.InstanceMethods.FinishCreateInstance("()V", this, __args);
+                JniPeerMembers.InstanceMethods.FinishCreateInstance("()V", this, null);
             }
             finally
             {
@@ -81,7 +79,7 @@ namespace ElnoNix.MessageCenter
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
-                __args[0] = new JniArgumentValue(messageListFragment == null ? IntPtr.Zero : ((global::Java.Lang.Object)messageListFragment).Handle);
+                __args[0] = new JniArgumentValue(messageListFragment == null ? IntPtr.Zero : messageListFragment.Handle);
                 JniPeerMembers.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
             }
             finally
@@ -240,7 +238,7 @@ namespace ElnoNix.MessageCenter
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[2];
-                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
+                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
                 __args[1] = new JniArgumentValue(native_messageId);
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
             }
@@ -290,11 +288,9 @@ namespace ElnoNix.MessageCenter
                     return;
                 try
                 {
-                    JniArgumentValue* __args = stackalloc JniArgumentValue[0];
-
-                    JniObjectReference __r = JniPeerMembers.InstanceMethods.StartCreateInstance("()V", this.GetType(), __args);
+                    JniObjectReference __r = JniPeerMembers.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
                     SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
-                    JniPeerMembers.InstanceMethods.FinishCreateInstance("()V", this, __args);
+                    JniPeerMembers.InstanceMethods.FinishCreateInstance("()V", this, null);
                 }
                 finally
                 {

@@ -43,7 +43,7 @@ namespace ElnoNix.MessageCenter
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
-                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
+                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
 
                 SetHandle(
                         JniPeerMembers.InstanceMethods.StartCreateInstance("(Landroid/content/Context;)V", GetType(), __args).Handle,
@@ -65,7 +65,7 @@ namespace ElnoNix.MessageCenter
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[2];
-                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
+                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
                 __args[1] = new JniArgumentValue(attrs == null ? IntPtr.Zero : ((global::Java.Lang.Object)attrs).Handle);
 
                 SetHandle(
@@ -89,7 +89,7 @@ namespace ElnoNix.MessageCenter
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[3];
-                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
+                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
                 __args[1] = new JniArgumentValue(attrs == null ? IntPtr.Zero : ((global::Java.Lang.Object)attrs).Handle);
                 __args[2] = new JniArgumentValue(defStyleAttr);
 
@@ -114,7 +114,7 @@ namespace ElnoNix.MessageCenter
             try
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[4];
-                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
+                __args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
                 __args[1] = new JniArgumentValue(attrs == null ? IntPtr.Zero : ((global::Java.Lang.Object)attrs).Handle);
                 __args[2] = new JniArgumentValue(defStyleAttr);
                 __args[3] = new JniArgumentValue(defStyleRes);

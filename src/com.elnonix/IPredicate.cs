@@ -77,8 +77,7 @@ namespace ElnoNix {
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::ElnoNix.IPredicate> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.Apply (p0);
-			return __ret;
+			return __this.Apply (p0);
 		}
 #pragma warning restore 0169
 
@@ -88,9 +87,8 @@ namespace ElnoNix {
 			if (id_apply_Ljava_lang_Object_ == IntPtr.Zero)
 				id_apply_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "apply", "(Ljava/lang/Object;)Z");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			var __ret = JNIEnv.CallBooleanMethod (Handle, id_apply_Ljava_lang_Object_, __args);
-			return __ret;
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+			return JNIEnv.CallBooleanMethod (Handle, id_apply_Ljava_lang_Object_, __args);
 		}
 	}
 }
