@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 using Android.Widget;
 using Android.Content;
-using ElnoNix.MessageCenter;
 
 namespace ElnoNix.MessageCenter
 {
@@ -15,8 +14,8 @@ namespace ElnoNix.MessageCenter
         static Delegate cb_getAbsListViewAsync_Lcom_elnonix_messagecenter_MessageListFragment_OnListViewReadyCallback_;
         static Delegate cb_getMessage_I;
 
-        public void GetAbsListViewAsync (Action<AbsListView> absListView) {
-            GetAbsListViewAsync (new OnListViewReadyCallback (absListView));
+        public void GetAbsListViewAsync (Action<AbsListView> onListViewReady) {
+            GetAbsListViewAsync (new OnListViewReadyCallback (onListViewReady));
         }
 
         internal static IntPtr class_ref {
@@ -124,10 +123,10 @@ namespace ElnoNix.MessageCenter
             return cb_getAbsListViewAsync_Lcom_elnonix_messagecenter_MessageListFragment_OnListViewReadyCallback_;
         }
 
-        static void n_GetAbsListViewAsync_Lcom_elnonix_messagecenter_MessageListFragment_OnListViewReadyCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native__callback)
+        static void n_GetAbsListViewAsync_Lcom_elnonix_messagecenter_MessageListFragment_OnListViewReadyCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native_callback)
         {
             var fragment = global::Java.Lang.Object.GetObject<MessageListFragment> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            var callback = global::Java.Lang.Object.GetObject<IOnListViewReadyCallback> (native__callback, JniHandleOwnership.DoNotTransfer);
+            var callback = global::Java.Lang.Object.GetObject<IOnListViewReadyCallback> (native_callback, JniHandleOwnership.DoNotTransfer);
             fragment.GetAbsListViewAsync (callback);
         }
 
